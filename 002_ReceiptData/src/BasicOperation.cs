@@ -22,7 +22,7 @@ namespace ReceiptData
         }
         public string edition(string edition)
         {
-            string jiemi = MivotecHelper.SecurityEncrypt.DecryptDefault(edition);
+            string jiemi = SecurityEncrypt.DecryptDefault(edition);
             return jiemi;
         }
 
