@@ -48,7 +48,10 @@ namespace System.Data.OleDb
                     while (c == '\'' && end >= 0 && end + 1 < sql.Length && sql[end + 1] == '\'')
                         end = sql.IndexOf(c, end + 2);
                     if (end < 0)
-                        end = sql.Length - 1;
+                    {
+                        masked.Append(sql, i, sql.Length - i);   // unterminated: SQLite reports it
+                        break;
+                    }
                     string text = sql.Substring(i + 1, end - i - 1);
                     literals.Add("'" + (c == '#' ? text.Replace("'", "''") : text) + "'");
                     masked.Append('\x01').Append(literals.Count - 1).Append('\x01');
