@@ -243,9 +243,9 @@ namespace ReceiptData
             }
             else
             {
-                // The timestamp follows the current culture's date format. Only "-", ":" and
-                // spaces are removed from it.
-                string spath = (BankValue[1].ToString() + "\\" + BankValue[2].ToString() + "_" + DateTime.Now.ToString().Replace("-", "").Replace(":", "").Replace(" ", "") + ".kxbak");
+                // The timestamp follows the current culture's date format; "-", "/", ":" and
+                // spaces are removed from it, so it never names a folder.
+                string spath = (BankValue[1].ToString() + "\\" + BankValue[2].ToString() + "_" + DateTime.Now.ToString().Replace("-", "").Replace("/", "").Replace(":", "").Replace(" ", "") + ".kxbak");
                 try
                 {   //进行文件备份脚本
                     // Overwrites an existing backup of the same name. A failure is shown to the

@@ -208,8 +208,8 @@ namespace ReceiptTests
             if (Directory.Exists(dir)) Directory.Delete(dir, true);
             Directory.CreateDirectory(dir);
             string xml = "<bankupSet><IsBankup>{0}</IsBankup><Path>" + dir + "</Path><Prefix>rms</Prefix><Mode>0</Mode></bankupSet>";
-            // sv-SE writes 2024-01-05 13:45:00, so the stamp has no '/' (a folder separator here).
-            InCulture("sv-SE", () =>
+            // zh-CN writes 2024/1/5 13:45:00: the '/' must not end up in the file name.
+            InCulture("zh-CN", () =>
             {
                 WithFile(Application.StartupPath + "/UPBank.xml", string.Format(xml, "0"), BasicOperation.bo.AotuBack);
                 Assert.Empty(Directory.GetFiles(dir));
