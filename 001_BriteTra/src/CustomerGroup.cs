@@ -4,7 +4,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ReceiptData;
-using GoldPrinter;
 using System.Xml.XPath;
 
 namespace BriteTra
