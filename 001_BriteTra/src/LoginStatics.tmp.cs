@@ -9,17 +9,8 @@ namespace BriteTra
     {
         static public string userId = "";
         static public string ACoverId = "";
-        static public string ACoverName = "";
-        static public string UserStatus = "";
-        static public string AcoverStatus = "";
-        static public string UserWorkNo = "";
-        static public string NickName = "";
         static public string ChineseName = "";
-        static public string UnitName = "";
-        static public string PUnitName = "";
-
         static public string Edition = "";
-        static public string BackSet = "";
 
         //检查体验版是否可以打印
         public static bool CheckTrialEdition(bool IsPrint)

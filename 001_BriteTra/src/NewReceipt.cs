@@ -265,6 +265,8 @@ namespace BriteTra
             string text = CmbPayUnit.Text;
             CmbPayUnit.DataSource = dt;
             CmbPayUnit.DisplayMember = "Name";
+            // 不预选：选中任一单位都改写输入的文字
+            CmbPayUnit.SelectedIndex = -1;
             CmbPayUnit.Text = text;
         }
 

@@ -66,7 +66,7 @@ namespace BriteTra
             this.RbPrint.AutoSize = true;
             this.RbPrint.BackColor = Color.Transparent;
             this.RbPrint.Checked = true;
-            this.RbPrint.Location = new Point(190, 58);
+            this.RbPrint.Location = new Point(220, 58);
             this.RbPrint.Text = "直接打印";
             this.pictureBox1.BackColor = Color.Transparent;
             this.pictureBox1.Image = ReceiptRes.确定;

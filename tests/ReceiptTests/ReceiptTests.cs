@@ -59,11 +59,6 @@ namespace ReceiptTests
         static readonly object[] Rent = { "房租", "租金", "100.5", "一月", "现金", "", "" };
         static readonly object[] Deposit = { "", "押金", "200", "", "现金", "A01", "" };
 
-        static string Status(string code)
-        {
-            return dop.PrintStatus(code);
-        }
-
         static int PdfCount()
         {
             return Directory.Exists(PdfDir) ? Directory.GetFiles(PdfDir, "*.pdf").Length : 0;
@@ -131,7 +126,7 @@ namespace ReceiptTests
             // 打印 saves SJ00003 and prints it on the PDF printer: one page, status 2 (已打印).
             int pdfs = PdfCount();
             Assert.Empty(Ui.Run(() => Ui.Click(Fill("上海测试公司", Rent), "BtnPrint_Click")));
-            Assert.Equal("2", Status("SJ00003"));
+            Assert.Equal("2", dop.PrintStatus("SJ00003"));
             Assert.Equal(1, NextPdfPages(pdfs));
 
             ReturnTicket rt = Open(new ReturnTicket());
@@ -158,7 +153,7 @@ namespace ReceiptTests
             pdfs = PdfCount();
             Assert.Empty(Ui.Run(() => Ui.Click(rp, "pictureBox1_Click")));
             Assert.Equal(1, NextPdfPages(pdfs));
-            Assert.Equal("6", Status("SJ00004"));
+            Assert.Equal("6", dop.PrintStatus("SJ00004"));
         }
 
         static DialogResult AdminCheck(string name, string pwd)
@@ -166,7 +161,6 @@ namespace ReceiptTests
             AdminLogin f = Open(new AdminLogin());
             Ui.Get<TextBox>(f, "TxtName").Text = name;
             Ui.Get<TextBox>(f, "TxtPwd").Text = pwd;
-            Ui.Messages.Clear();
             Ui.Run(() => Ui.Click(f, "pictureBox1_Click"));
             return f.DialogResult;
         }
@@ -199,11 +193,11 @@ namespace ReceiptTests
                 Ui.OnForm<FrmPromptPrintLimit>(d => { prompt = Ui.Get<Label>(d, "label1").Text; d.Close(); });
                 Assert.Empty(Ui.Run(() => Ui.Click(Fill("上海测试公司", Rent), "BtnPrint_Click")));
                 Assert.Equal("今天您还可以打印 9 张收据。", prompt);
-                Assert.Equal("2", Status("SJ00010"));
+                Assert.Equal("2", dop.PrintStatus("SJ00010"));
 
                 // (Mono then fails to hand the vendor's address to a browser, so ReceiptPrint adds "没有连接上打印机!")
                 Assert.StartsWith("今天您已打印 10 张收据，无法再次打印！", Ui.Run(() => Ui.Click(Fill("上海测试公司", Rent), "BtnPrint_Click"))[0]);
-                Assert.Equal("1", Status("SJ00011"));
+                Assert.Equal("1", dop.PrintStatus("SJ00011"));
             }
             finally
             {
