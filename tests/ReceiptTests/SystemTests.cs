@@ -104,5 +104,23 @@ namespace ReceiptTests
                 File.WriteAllBytes(path, old);
             }
         }
+
+        [Fact]
+        public void UpgradeIsRefusedByTheLicenceServer()
+        {
+            TestDb.Fresh();
+            Login.userId = "1";
+            string version = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "/Version.dat");
+            string reg = string.Join("|", dop.dp.getRowResult("select * from REG").ItemArray);
+            Assert.Equal(new[] { "注册码输入错误！", "升级失败！" }, Dialog(() => new CustomerRegNew(), f =>
+            {
+                Assert.Equal("当前版本：P10", Ui.Get<Label>(f, "LabVersion").Text);
+                Ui.Get<TextBox>(f, "TxtZc").Text = "1234";
+                Ui.Click(f, "pictureBox1_Click");
+                Ui.Get<TextBox>(f, "TxtZc").Text = "12345678901234567890";
+            }));
+            Assert.Equal(version, File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "/Version.dat"));
+            Assert.Equal(reg, string.Join("|", dop.dp.getRowResult("select * from REG").ItemArray));
+        }
     }
 }
