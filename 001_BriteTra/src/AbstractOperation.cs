@@ -305,7 +305,7 @@ namespace BriteTra
 		//取类别编号
 		private void GetContentNum()
 		{
-			ds=dop.AbstractBind();
+			ds=dop.AbstractSelectBind(form);
 			if(ds!=null)
 			{
 				// Finds the lowest free number, assuming rows come sorted by CharId ascending. The
