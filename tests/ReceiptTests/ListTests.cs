@@ -91,7 +91,9 @@ namespace ReceiptTests
         [Fact]
         public void BackupOnCopiesOffCopiesNothing()
         {
-            string xml = Path.Combine(Application.StartupPath, "UPBank.xml"), shipped = File.ReadAllText(xml);
+            // The program reads UPBank.xml beside the running executable (here the test host): start from the shipped one.
+            string xml = Path.Combine(Application.StartupPath, "UPBank.xml");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UPBank.xml"), xml, true);
             string dir = Path.Combine(Path.GetTempPath(), "bak" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             try
@@ -118,7 +120,7 @@ namespace ReceiptTests
             }
             finally
             {
-                File.WriteAllText(xml, shipped);
+                File.Delete(xml);
                 Directory.Delete(dir, true);
             }
         }

@@ -78,7 +78,9 @@ namespace ReceiptTests
         /// <summary>Calls a handler such as pictureBox1_Click on target.</summary>
         public static void Click(object target, string handler)
         {
-            MethodInfo m = target.GetType().GetMethod(handler, All);
+            MethodInfo m = null;
+            for (Type t = target.GetType(); m == null; t = t.BaseType)   // also a base form's handler
+                m = t.GetMethod(handler, All);
             Type argType = m.GetParameters()[1].ParameterType;
             object args = argType == typeof(MouseEventArgs) ? new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)
                 : argType == typeof(EventArgs) ? EventArgs.Empty : Activator.CreateInstance(argType, true);
