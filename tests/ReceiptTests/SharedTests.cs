@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.IO;
-using System.Linq;
 using System.Reflection;
-using System.Windows.Forms;
 using System.Xml;
 using BriteTra;
 using ReceiptData;
@@ -58,23 +56,53 @@ namespace ReceiptTests
             Assert.Equal("1", BasicOperation.bo.edition(BriteTra.Properties.Settings.Default.edition));
         }
 
-        // Closes every modal window (MessageBox or dialog) opened while action runs; gives the message texts and form names.
-        private static List<string> CloseDialogs(Action action)
+        [Fact]
+        public void P10_AllowsTenPrintsADay()
         {
-            List<string> seen = new List<string>();
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            TestDb.Fresh();
+            string versionFile = AppDomain.CurrentDomain.BaseDirectory + "Version.dat";
+            string shipped = File.ReadAllText(versionFile);
+            string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs"));
+            Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            try
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                for (int i = 1; i <= 9; i++)
+                    PrintReceipt(i);
+                bool allowed = false, prompted = false;
+                Ui.OnForm<FrmPromptPrintLimit>(f => { prompted = true; Ui.Click(f, "pictureBox1_Click"); });
+                Assert.Empty(Ui.Run(() => allowed = new VersionValidation().CheckPrintable(true)));
+                Assert.True(allowed && prompted);
+
+                PrintReceipt(10);
+                List<string> shown = Ui.Run(() =>
                 {
-                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    seen.Add(text != null ? (string)text.GetValue(f) : f.Name);
-                    f.Close();
-                }
-            };
-            timer.Start();
-            try { action(); } finally { timer.Dispose(); }
-            return seen;
+                    try
+                    {
+                        allowed = new VersionValidation().CheckPrintable(true);
+                    }
+                    catch (Win32Exception)
+                    {
+                        // Mono 6.8 finds xdg-open but never runs it: Process.Start(url) throws after the refusal.
+                        allowed = false;
+                    }
+                });
+                Assert.False(allowed);
+                Assert.StartsWith("今天您已打印 10 张收据，无法再次打印！", Assert.Single(shown));
+            }
+            finally
+            {
+                File.WriteAllText(versionFile, shipped);
+            }
+        }
+
+        // A receipt saved and printed today, through the data library.
+        private static void PrintReceipt(int n)
+        {
+            DataSet none = new DataSet();
+            none.Tables.Add();
+            string code = "SJ" + n.ToString("00000");
+            DataOperation.dop.ReceiptOperation("0", code, "1", "", "示例单位", "交款人", "100", "admin", DateTime.Now.ToShortDateString(), "", none, none);
+            DataOperation.dop.UpdateStatus("2", code);
         }
     }
 }
