@@ -5,7 +5,6 @@ namespace BriteTra
 {
     public partial class Login : Form
     {
-        static public string userId = "";
         static public string NickName = "";
         static public string Edition = "";
     }

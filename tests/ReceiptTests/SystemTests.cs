@@ -110,7 +110,9 @@ namespace ReceiptTests
         {
             TestDb.Fresh();
             Login.userId = "1";
-            string version = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "/Version.dat");
+            // SharedTests gives the test domain's base directory the trailing '/' VersionValidation needs.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SharedTests).TypeHandle);
+            string version = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "Version.dat");
             string reg = string.Join("|", dop.dp.getRowResult("select * from REG").ItemArray);
             Assert.Equal(new[] { "注册码输入错误！", "升级失败！" }, Dialog(() => new CustomerRegNew(), f =>
             {
@@ -119,7 +121,7 @@ namespace ReceiptTests
                 Ui.Click(f, "pictureBox1_Click");
                 Ui.Get<TextBox>(f, "TxtZc").Text = "12345678901234567890";
             }));
-            Assert.Equal(version, File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "/Version.dat"));
+            Assert.Equal(version, File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "Version.dat"));
             Assert.Equal(reg, string.Join("|", dop.dp.getRowResult("select * from REG").ItemArray));
         }
     }
