@@ -23,8 +23,6 @@ namespace BriteTra
         private DateTimePicker DtEndTime;
         private PictureBox pictureBox1;
         private PictureBox pictureBox2;
-        // 选择按钮，依次对应 TxtGroup、TxtCustomer、TxtGroup1、TxtCustomer1
-        private PictureBox[] picks = new PictureBox[4];
         // SelCustomerGroup 的模式：它按模式把选择写回对应的框（偶数选分组，奇数选客户）
         private static readonly int[] MxModes = { 2, 5, 4, 3 };
         private static readonly int[] HzModes = { 8, 7, 6, 9 };
@@ -42,7 +40,7 @@ namespace BriteTra
         }
 
         #region Windows 窗体设计器生成的代码
-        private TextBox Field(string label, int x, int y, int pick)
+        private TextBox Field(string label, int x, int y, EventHandler click)
         {
             Label l = new Label();
             l.AutoSize = true;
@@ -59,10 +57,9 @@ namespace BriteTra
             p.Location = new Point(x + 210, y - 1);
             p.Size = new Size(27, 23);
             p.SizeMode = PictureBoxSizeMode.StretchImage;
-            p.Click += new EventHandler(this.Pick_Click);
+            p.Click += click;
             p.MouseEnter += new EventHandler(this.Pick_MouseEnter);
             p.MouseLeave += new EventHandler(this.Pick_MouseLeave);
-            picks[pick] = p;
             this.Controls.Add(l);
             this.Controls.Add(t);
             this.Controls.Add(p);
@@ -79,10 +76,10 @@ namespace BriteTra
             Label label1 = new Label();
             Label label2 = new Label();
             this.SuspendLayout();
-            this.TxtGroup = Field("客户分组：", 20, 20, 0);
-            this.TxtCustomer = Field("客　　户：", 290, 20, 1);
-            this.TxtGroup1 = Field("客户分组：", 20, 55, 2);
-            this.TxtCustomer1 = Field("客　　户：", 290, 55, 3);
+            this.TxtGroup = Field("客户分组：", 20, 20, new EventHandler(this.pictureBox3_Click));
+            this.TxtCustomer = Field("客　　户：", 290, 20, new EventHandler(this.pictureBox4_Click));
+            this.TxtGroup1 = Field("客户分组：", 20, 55, new EventHandler(this.pictureBox5_Click));
+            this.TxtCustomer1 = Field("客　　户：", 290, 55, new EventHandler(this.pictureBox6_Click));
             // 
             // label1
             // 
@@ -158,10 +155,29 @@ namespace BriteTra
         }
         #endregion
 
-        //选择分组或客户，客户从同一行所选分组的客户中选
-        private void Pick_Click(object sender, EventArgs e)
+        private void pictureBox3_Click(object sender, EventArgs e)
         {
-            int i = Array.IndexOf(picks, sender);
+            Pick(0);
+        }
+
+        private void pictureBox4_Click(object sender, EventArgs e)
+        {
+            Pick(1);
+        }
+
+        private void pictureBox5_Click(object sender, EventArgs e)
+        {
+            Pick(2);
+        }
+
+        private void pictureBox6_Click(object sender, EventArgs e)
+        {
+            Pick(3);
+        }
+
+        //选择分组或客户（i 依次对应 TxtGroup、TxtCustomer、TxtGroup1、TxtCustomer1），客户从同一行所选分组的客户中选
+        private void Pick(int i)
+        {
             int mode = (Type == "HZ" ? HzModes : MxModes)[i];
             if (mode % 2 == 0)
             {

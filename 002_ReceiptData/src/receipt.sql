@@ -320,3 +320,8 @@ INSERT INTO TColumn (Id, TableName, ColName, ColChineseName, Visibile) VALUES (1
 INSERT INTO TColumn (Id, TableName, ColName, ColChineseName, Visibile) VALUES (11, 'Re_Main', 'SName',           '状态',     1);
 INSERT INTO TColumn (Id, TableName, ColName, ColChineseName, Visibile) VALUES (12, 'Re_Main', 'Note',            '备注',     1);
 INSERT INTO TColumn (Id, TableName, ColName, ColChineseName, Visibile) VALUES (13, 'Re_Main', 'FreeDate',        '核销日期', 1);
+
+-- Columns of the customer summary report (CustomerSearch "HZ": GetXsColumn("HZ"), DataOperation.cs:1086
+-- leaves Money out): one row per customer, SumMoney totalled over its receipts.
+INSERT INTO TColumn (Id, TableName, ColName, ColChineseName, Visibile) VALUES (14, 'HZ', 'RePaymentUnit', '付款单位', 1);
+INSERT INTO TColumn (Id, TableName, ColName, ColChineseName, Visibile) VALUES (15, 'HZ', 'SumMoney',      '收款金额', 1);
