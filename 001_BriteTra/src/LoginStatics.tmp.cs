@@ -5,7 +5,7 @@ namespace BriteTra
 {
     public partial class Login : Form
     {
-        static public string userId = "";
+        // userId: in LoginPending.cs (the same kind of stand-in, from main)
         static public string ACoverId = "";
         static public string ChineseName = "";
         static public string UnitName = "";
