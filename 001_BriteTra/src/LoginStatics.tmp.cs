@@ -7,9 +7,12 @@ namespace BriteTra
 {
     public partial class Login : Form
     {
-        static public string userId = "";
+        // userId: in LoginPending.cs (the same kind of stand-in, from main)
         static public string ACoverId = "";
         static public string ChineseName = "";
+        static public string UnitName = "";
+        static public string PUnitName = "";
+        static public string NickName = "";
         static public string Edition = "";
 
         //检查体验版是否可以打印
