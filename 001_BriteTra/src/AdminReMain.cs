@@ -184,7 +184,7 @@ namespace BriteTra
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "示例收据管理软件—管理端";
 			this.Load += new System.EventHandler(this.AdminReMain_Load);
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.AdminReMain_FormClosing);
+			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.AdminReMain_FormClosed);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}
@@ -302,9 +302,10 @@ namespace BriteTra
 
 		/// <summary>
 		/// Login stays hidden behind this window, so closing it ends the program, as closing the
-		/// operator's window does.
+		/// operator's window does. After closing, not while closing: under Mono, Exit called again
+		/// from FormClosing while Exit closes the forms (退出) crashes the runtime.
 		/// </summary>
-		private void AdminReMain_FormClosing(object sender, FormClosingEventArgs e)
+		private void AdminReMain_FormClosed(object sender, FormClosedEventArgs e)
 		{
 			System.Windows.Forms.Application.Exit();
 		}
