@@ -17,11 +17,6 @@ namespace ReceiptTests
         static DataOperation dop { get { return DataOperation.dop; } }
         static readonly string PdfDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
 
-        static ReceiptTests()
-        {
-            RuntimeHelpers.RunClassConstructor(typeof(SharedTests).TypeHandle);   // base directory ends with '/'
-        }
-
         // Operator 张三 logged in (as Login sets it) to account set 1 (prefix SJ, unit 测试单位), with a customer,
         // two items, a content and a settlement mode; the print settings ReMain_Load gives by default.
         static void LogIn()

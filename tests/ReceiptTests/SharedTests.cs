@@ -13,15 +13,6 @@ namespace ReceiptTests
 {
     public class SharedTests
     {
-        static SharedTests()
-        {
-            // Under Mono the xunit AppDomain's base directory lacks the trailing '/' that the program's
-            // BaseDirectory + "Version.dat" paths rely on (a program's own domain has it).
-            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
-            if (!setup.ApplicationBase.EndsWith("/"))
-                setup.ApplicationBase += "/";
-        }
-
         [Theory]
         [InlineData("1234.5", "壹仟贰佰叁拾肆元伍角")]
         [InlineData("1005.07", "壹仟零伍元零柒分")]
@@ -50,7 +41,7 @@ namespace ReceiptTests
         public void ShippedEditionIsTheChargedEdition()
         {
             XmlDocument config = new XmlDocument();
-            config.Load(AppDomain.CurrentDomain.BaseDirectory + "BriteTra.dll.config");
+            config.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BriteTra.exe.config"));
             Assert.Equal(BriteTra.Properties.Settings.Default.edition,
                 config.SelectSingleNode("//BriteTra.Properties.Settings/setting[@name='edition']/value").InnerText);
             Assert.Equal("1", BasicOperation.bo.edition(BriteTra.Properties.Settings.Default.edition));

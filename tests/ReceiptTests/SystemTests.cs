@@ -84,7 +84,7 @@ namespace ReceiptTests
             // copy of the program's config there for the test, then the old file back.
             string path = Application.ExecutablePath + ".config";
             byte[] old = File.ReadAllBytes(path);
-            File.Copy(AppDomain.CurrentDomain.BaseDirectory + "/BriteTra.dll.config", path, true);
+            File.Copy(AppDomain.CurrentDomain.BaseDirectory + "/BriteTra.exe.config", path, true);
             try
             {
                 Assert.Equal(new[] { "打印设置成功！" }, Dialog(() => new SetPrint(), f =>
@@ -110,8 +110,6 @@ namespace ReceiptTests
         {
             TestDb.Fresh();
             Login.userId = "1";
-            // SharedTests gives the test domain's base directory the trailing '/' VersionValidation needs.
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SharedTests).TypeHandle);
             string version = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "Version.dat");
             string reg = string.Join("|", dop.dp.getRowResult("select * from REG").ItemArray);
             Assert.Equal(new[] { "注册码输入错误！", "升级失败！" }, Dialog(() => new CustomerRegNew(), f =>

@@ -24,7 +24,12 @@ namespace ReceiptTests
         /// <summary>When a form of type T opens (modally) during Run, act on it once.</summary>
         public static void OnForm<T>(Action<T> act) where T : Form
         {
-            pending.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => act((T)f)));
+            OnForm(typeof(T), f => act((T)f));
+        }
+
+        public static void OnForm(Type type, Action<Form> act)
+        {
+            pending.Add(new KeyValuePair<Type, Action<Form>>(type, act));
         }
 
         /// <summary>Runs act; MessageBoxes are answered with answer. Returns their texts.</summary>
