@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BriteTra;
@@ -119,6 +121,31 @@ namespace ReceiptTests
                 Assert.Equal(4, dp.getDataSetResult("select * from Log_Detail").Tables[0].Rows.Count);
             }
             finally { f.Dispose(); }
+        }
+
+        [Fact]
+        public void ButtonsOpenTheirDialogs()
+        {
+            var f = Open();
+            var opened = new List<string>();
+            string xml = Path.Combine(Application.StartupPath, "UPBank.xml");
+            void Opens<T>(string handler, object tag = null) where T : Form
+            {
+                Ui.OnForm<T>(d => { opened.Add(d is SetSearch ? Ui.Get<ComboBox>(d, "PlanComBox").SelectedIndex + Ui.Get<string>(d, "UserType") : d.Text); d.Close(); });
+                f.Tag = tag;
+                Click(f, handler);
+            }
+            try
+            {
+                Opens<SettlementInformation>("LabSettlement_Click");
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UPBank.xml"), xml, true);
+                Opens<AotuBankup>("LabBankup_Click");
+                Opens<UpdatePwd>("LabPwd_Click");
+                for (int i = 0; i < 4; i++)
+                    Opens<SetSearch>("LabSearch_Click", i);
+                Assert.Equal(new[] { "结算方式管理", "备份设置", "修改密码", "0admin", "1admin", "2admin", "3admin" }, opened);
+            }
+            finally { f.Dispose(); File.Delete(xml); }
         }
     }
 }
