@@ -592,6 +592,8 @@ namespace BriteTra
         {
             pictureBox53.Image = ReceiptRes.帮助中心;
         }
+        private bool closing = false;
+
         /// <summary>
         /// Runs on every close of the main window. AotuBack runs first, while the data connection
         /// is still open. The connection is dropped after it, and then the whole application exits,
@@ -599,6 +601,11 @@ namespace BriteTra
         /// </summary>
         private void ReMain_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Mono raises FormClosing again for each form the Application.Exit below closes,
+            // this one included: the backup and the exit run once.
+            if (closing)
+                return;
+            closing = true;
             bo.AotuBack();
             DataOperation.dop.DisConnection();
             // Application.Exit ends every open form and the message loop. Closing this window
