@@ -169,11 +169,39 @@ namespace System.Data.OleDb
         {
         }
 
+        // Jet types a computed column from its expression (-[Money] stays Currency); SQLite types each value,
+        // and an adapter would type the column from the first row's, so a -25.5 under a first -100 was rounded.
+        // A column that the query does not declare and that holds a real number comes back as Decimal, like
+        // the declared CURRENCY columns.
         public int Fill(DataSet dataSet)
         {
             using (SqliteCommand cmd = command.ToSqlite())
-            using (SqliteDataAdapter adapter = new SqliteDataAdapter(cmd))
-                return adapter.Fill(dataSet);
+            using (SqliteDataReader reader = cmd.ExecuteReader())
+            {
+                DataTable table = dataSet.Tables.Add("Table");
+                Type[] types = new Type[reader.FieldCount];
+                for (int i = 0; i < types.Length; i++)
+                    types[i] = reader.GetFieldType(i);
+                List<object[]> rows = new List<object[]>();
+                while (reader.Read())
+                {
+                    object[] values = new object[types.Length];
+                    reader.GetValues(values);
+                    rows.Add(values);
+                }
+                for (int i = 0; i < types.Length; i++)
+                {
+                    if (string.IsNullOrEmpty(reader.GetDataTypeName(i)) && rows.Exists(r => r[i] is double))
+                        types[i] = typeof(decimal);
+                    string name = reader.GetName(i);
+                    for (int n = 1; table.Columns.Contains(name); n++)
+                        name = reader.GetName(i) + n;
+                    table.Columns.Add(name, types[i]);
+                }
+                foreach (object[] values in rows)
+                    table.Rows.Add(values);
+                return rows.Count;
+            }
         }
 
         public void Dispose()

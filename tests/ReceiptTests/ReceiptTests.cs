@@ -120,7 +120,7 @@ namespace ReceiptTests
 
             // 打印 saves SJ00003 and prints it on the PDF printer: one page, status 2 (已打印).
             int pdfs = PdfCount();
-            Assert.Empty(Ui.Run(() => Ui.Click(Fill("上海测试公司", Rent), "BtnPrint_Click")));
+            Assert.Empty(Ui.Run(() => Ui.Click(Fill("上海测试公司", Deposit, Rent), "BtnPrint_Click")));
             Assert.Equal("2", dop.PrintStatus("SJ00003"));
             Assert.Equal(1, NextPdfPages(pdfs));
 
@@ -130,7 +130,10 @@ namespace ReceiptTests
             pdfs = PdfCount();
             Assert.Equal(new[] { "退票成功！退票收据编号为：SJ00004\n是否现在打印退票收据？" }, Ui.Run(() => Ui.Click(rt, "pictureBox1_Click"), DialogResult.Yes));
             DataRow back = dop.ReId("SJ00004").Tables[0].Rows[0];
-            Assert.Equal(new object[] { "6", -100.5m }, new[] { back["Status"], back["SumMoney"] });   // 退票 printed: 已退打
+            Assert.Equal(new object[] { "6", -300.5m }, new[] { back["Status"], back["SumMoney"] });   // 退票 printed: 已退打
+            string backId = back["Id"].ToString();   // the lines and settlements negated, cents kept after a whole amount
+            Assert.Equal(new object[] { -200m, -100.5m }, dop.Ds_Copy_Re_Column_Detail(backId).Tables[0].Rows.Cast<DataRow>().Select(r => r["Money"]));
+            Assert.Equal(new object[] { -200m, -100.5m }, dop.Ds_Re_Settlement_Detailed(backId).Tables[0].Rows.Cast<DataRow>().Select(r => r["Money"]));
             Assert.Equal("开错单位", dop.ReId("SJ00003").Tables[0].Rows[0]["col1"]);
             Assert.Equal(1, NextPdfPages(pdfs));
             Assert.Equal(0, Ui.Get<DataGridView>(rt, "dgvReceipt").Rows.Count);   // a returned receipt is not offered again
