@@ -531,7 +531,7 @@ namespace BriteTra
             this.pictureBox41.Size = new Size(150, 30);
             this.pictureBox41.SizeMode = PictureBoxSizeMode.StretchImage;
             this.pictureBox41.TabStop = false;
-            this.pictureBox41.Click += new System.EventHandler(this.pictureBox41_Click);
+            this.pictureBox41.Click += new System.EventHandler(this.pictureBox25_Click);
             this.pictureBox41.MouseEnter += new System.EventHandler(this.pictureBox41_MouseEnter);
             this.pictureBox41.MouseLeave += new System.EventHandler(this.pictureBox41_MouseLeave);
             // 
@@ -596,7 +596,7 @@ namespace BriteTra
             this.pictureBox59.Size = new Size(150, 30);
             this.pictureBox59.SizeMode = PictureBoxSizeMode.StretchImage;
             this.pictureBox59.TabStop = false;
-            this.pictureBox59.Click += new System.EventHandler(this.pictureBox59_Click);
+            this.pictureBox59.Click += new System.EventHandler(this.pictureBox44_Click);
             this.pictureBox59.MouseEnter += new System.EventHandler(this.pictureBox59_MouseEnter);
             this.pictureBox59.MouseLeave += new System.EventHandler(this.pictureBox59_MouseLeave);
             // 
@@ -609,7 +609,7 @@ namespace BriteTra
             this.pictureBox58.Size = new Size(150, 30);
             this.pictureBox58.SizeMode = PictureBoxSizeMode.StretchImage;
             this.pictureBox58.TabStop = false;
-            this.pictureBox58.Click += new System.EventHandler(this.pictureBox58_Click);
+            this.pictureBox58.Click += new System.EventHandler(this.pictureBox34_Click);
             this.pictureBox58.MouseEnter += new System.EventHandler(this.pictureBox58_MouseEnter);
             this.pictureBox58.MouseLeave += new System.EventHandler(this.pictureBox58_MouseLeave);
             // 
@@ -647,7 +647,7 @@ namespace BriteTra
             this.pictureBox43.Size = new Size(150, 30);
             this.pictureBox43.SizeMode = PictureBoxSizeMode.StretchImage;
             this.pictureBox43.TabStop = false;
-            this.pictureBox43.Click += new System.EventHandler(this.pictureBox43_Click);
+            this.pictureBox43.Click += new System.EventHandler(this.pictureBox92_Click);
             this.pictureBox43.MouseEnter += new System.EventHandler(this.pictureBox43_MouseEnter);
             this.pictureBox43.MouseLeave += new System.EventHandler(this.pictureBox43_MouseLeave);
             // 
@@ -1214,7 +1214,7 @@ namespace BriteTra
             this.pictureBox79.Size = new Size(120, 36);
             this.pictureBox79.SizeMode = PictureBoxSizeMode.StretchImage;
             this.pictureBox79.TabStop = false;
-            this.pictureBox79.Click += new System.EventHandler(this.pictureBox79_Click);
+            this.pictureBox79.Click += new System.EventHandler(this.pictureBox25_Click);
             this.pictureBox79.MouseEnter += new System.EventHandler(this.pictureBox79_MouseEnter);
             this.pictureBox79.MouseLeave += new System.EventHandler(this.pictureBox79_MouseLeave);
             // 
@@ -1266,7 +1266,7 @@ namespace BriteTra
             this.pictureBox87.Size = new Size(120, 36);
             this.pictureBox87.SizeMode = PictureBoxSizeMode.StretchImage;
             this.pictureBox87.TabStop = false;
-            this.pictureBox87.Click += new System.EventHandler(this.pictureBox87_Click);
+            this.pictureBox87.Click += new System.EventHandler(this.pictureBox44_Click);
             this.pictureBox87.MouseEnter += new System.EventHandler(this.pictureBox87_MouseEnter);
             this.pictureBox87.MouseLeave += new System.EventHandler(this.pictureBox87_MouseLeave);
             // 
@@ -1279,7 +1279,7 @@ namespace BriteTra
             this.pictureBox88.Size = new Size(120, 36);
             this.pictureBox88.SizeMode = PictureBoxSizeMode.StretchImage;
             this.pictureBox88.TabStop = false;
-            this.pictureBox88.Click += new System.EventHandler(this.pictureBox88_Click);
+            this.pictureBox88.Click += new System.EventHandler(this.pictureBox34_Click);
             this.pictureBox88.MouseEnter += new System.EventHandler(this.pictureBox88_MouseEnter);
             this.pictureBox88.MouseLeave += new System.EventHandler(this.pictureBox88_MouseLeave);
             // 
@@ -1318,7 +1318,7 @@ namespace BriteTra
             this.pictureBox89.Size = new Size(120, 36);
             this.pictureBox89.SizeMode = PictureBoxSizeMode.StretchImage;
             this.pictureBox89.TabStop = false;
-            this.pictureBox89.Click += new System.EventHandler(this.pictureBox89_Click);
+            this.pictureBox89.Click += new System.EventHandler(this.pictureBox44_Click);
             this.pictureBox89.MouseEnter += new System.EventHandler(this.pictureBox89_MouseEnter);
             this.pictureBox89.MouseLeave += new System.EventHandler(this.pictureBox89_MouseLeave);
             // 
@@ -1331,7 +1331,7 @@ namespace BriteTra
             this.pictureBox90.Size = new Size(120, 36);
             this.pictureBox90.SizeMode = PictureBoxSizeMode.StretchImage;
             this.pictureBox90.TabStop = false;
-            this.pictureBox90.Click += new System.EventHandler(this.pictureBox90_Click);
+            this.pictureBox90.Click += new System.EventHandler(this.pictureBox34_Click);
             this.pictureBox90.MouseEnter += new System.EventHandler(this.pictureBox90_MouseEnter);
             this.pictureBox90.MouseLeave += new System.EventHandler(this.pictureBox90_MouseLeave);
             // 

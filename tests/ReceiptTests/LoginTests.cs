@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BriteTra;
 using ReceiptData;
@@ -142,12 +143,24 @@ namespace ReceiptTests
                 new object[] { "pictureBox761121A_Click", typeof(ImportCustomer) }, new object[] { "pictureBox5_Click_1", typeof(JxForm) },
                 new object[] { "pictureBox61_Click", typeof(JhForm) }, new object[] { "pictureBox104_Click", typeof(NxForm) },
                 new object[] { "pictureBox107_Click", typeof(CustomerRegNew) }, new object[] { "picRePrint_Click", typeof(AdminLogin) },
+                // buttons clicked as the designer wires them
+                new object[] { "pictureBox41", typeof(ReturnTicket) }, new object[] { "pictureBox79", typeof(ReturnTicket) },
+                new object[] { "pictureBox43", typeof(SetSearch) }, new object[] { "pictureBox59", typeof(CustomerSearch) },
+                new object[] { "pictureBox87", typeof(CustomerSearch) }, new object[] { "pictureBox89", typeof(CustomerSearch) },
+                new object[] { "pictureBox58", typeof(CustomerSearch) }, new object[] { "pictureBox88", typeof(CustomerSearch) },
+                new object[] { "pictureBox90", typeof(CustomerSearch) },
             };
+            MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
             foreach (object[] d in dialogs)
             {
                 bool opened = false;
                 Ui.OnForm((Type)d[1], f => { opened = true; f.Close(); });
-                Ui.Run(() => Ui.Click(main, (string)d[0]));
+                string name = (string)d[0];
+                Ui.Run(() =>
+                {
+                    if (name.Contains("_Click")) Ui.Click(main, name);
+                    else onClick.Invoke(Ui.Get<PictureBox>(main, name), new object[] { EventArgs.Empty });
+                });
                 Assert.True(opened, (string)d[0]);
             }
             Ui.OnForm<Lock>(f => { Ui.Get<TextBox>(f, "TxtPwd").Text = ""; Ui.Click(f, "pictureBox1_Click"); });
