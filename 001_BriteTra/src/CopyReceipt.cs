@@ -123,8 +123,11 @@ namespace BriteTra
                 return;
             }
             dop.InsertLog("复制收据", "由收据" + CmbReCode.SelectedValue + "复制，新收据编号为：" + reCode, System.DateTime.Now, Login.userId);
-            MessageBox.Show("收据复制成功！新收据编号为：" + reCode, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             CopyReceipt_Load(sender, e);
+            if (MessageBox.Show("收据复制成功！新收据编号为：" + reCode + "\n是否现在打印新收据？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            {
+                new ReceiptPrint(Login.ChineseName, reCode, reCode, "1", "0", false).ShowDialog();
+            }
         }
 
         private void pictureBox1_MouseEnter(object sender, EventArgs e)

@@ -44,6 +44,16 @@ namespace BriteTra
         private Button BtnDeleteMoudle;
         private Button BtnSave;
         private Button BtnPrint;
+        private RadioButton RbCode;
+        private TextBox TxtBeginCode;
+        private Label L10;
+        private TextBox TxtEndCode;
+        private RadioButton RbDate;
+        private DateTimePicker DtBegin;
+        private Label L11;
+        private DateTimePicker DtEnd;
+        private CheckBox ChkPreview;
+        private Button BtnPrintSaved;
         private PictureBox pictureBox2;
 
         private DataOperation dop = DataOperation.dop;
@@ -103,6 +113,16 @@ namespace BriteTra
             this.BtnDeleteMoudle = new Button();
             this.BtnSave = new Button();
             this.BtnPrint = new Button();
+            this.RbCode = new RadioButton();
+            this.TxtBeginCode = new TextBox();
+            this.L10 = new Label();
+            this.TxtEndCode = new TextBox();
+            this.RbDate = new RadioButton();
+            this.DtBegin = new DateTimePicker();
+            this.L11 = new Label();
+            this.DtEnd = new DateTimePicker();
+            this.ChkPreview = new CheckBox();
+            this.BtnPrintSaved = new Button();
             this.pictureBox2 = new PictureBox();
             ((System.ComponentModel.ISupportInitialize)(this.dgvItem)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
@@ -205,6 +225,41 @@ namespace BriteTra
             this.BtnPrint.Size = new Size(82, 23);
             this.BtnPrint.Text = "打印";
             this.BtnPrint.Click += new EventHandler(this.BtnPrint_Click);
+            this.RbCode.AutoSize = true;
+            this.RbCode.BackColor = Color.Transparent;
+            this.RbCode.Checked = true;
+            this.RbCode.Location = new Point(20, 368);
+            this.RbCode.Text = "按编号打印：";
+            this.TxtBeginCode.Location = new Point(125, 366);
+            this.TxtBeginCode.Size = new Size(105, 21);
+            this.L10.AutoSize = true;
+            this.L10.BackColor = Color.Transparent;
+            this.L10.Location = new Point(237, 370);
+            this.L10.Text = "至";
+            this.TxtEndCode.Location = new Point(260, 366);
+            this.TxtEndCode.Size = new Size(105, 21);
+            this.RbDate.AutoSize = true;
+            this.RbDate.BackColor = Color.Transparent;
+            this.RbDate.Location = new Point(20, 400);
+            this.RbDate.Text = "按日期打印：";
+            this.DtBegin.Format = DateTimePickerFormat.Short;
+            this.DtBegin.Location = new Point(125, 398);
+            this.DtBegin.Size = new Size(105, 21);
+            this.L11.AutoSize = true;
+            this.L11.BackColor = Color.Transparent;
+            this.L11.Location = new Point(237, 402);
+            this.L11.Text = "至";
+            this.DtEnd.Format = DateTimePickerFormat.Short;
+            this.DtEnd.Location = new Point(260, 398);
+            this.DtEnd.Size = new Size(105, 21);
+            this.ChkPreview.AutoSize = true;
+            this.ChkPreview.BackColor = Color.Transparent;
+            this.ChkPreview.Location = new Point(401, 402);
+            this.ChkPreview.Text = "预览";
+            this.BtnPrintSaved.Location = new Point(517, 398);
+            this.BtnPrintSaved.Size = new Size(198, 23);
+            this.BtnPrintSaved.Text = "打印已保存的收据";
+            this.BtnPrintSaved.Click += new EventHandler(this.BtnPrintSaved_Click);
             this.pictureBox2.BackColor = Color.Transparent;
             this.pictureBox2.Image = ReceiptRes.关闭;
             this.pictureBox2.Location = new Point(633, 370);
@@ -217,9 +272,10 @@ namespace BriteTra
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackgroundImage = ReceiptRes.小背景图;
             this.BackgroundImageLayout = ImageLayout.Stretch;
-            this.ClientSize = new Size(735, 410);
+            this.ClientSize = new Size(735, 440);
             this.Controls.AddRange(new Control[] { this.L1, this.DtReDate, this.L2, this.TxtCheckNum, this.L3, this.TxtComName, this.L4, this.TxtSwNum, this.L5, this.CmbPayUnit, this.dgvItem,
-                this.L6, this.LabSum, this.L7, this.LabBig, this.L8, this.CmbMoudle, this.L9, this.TxtMoudleName, this.BtnSaveMoudle, this.BtnDeleteMoudle, this.BtnSave, this.BtnPrint, this.pictureBox2 });
+                this.L6, this.LabSum, this.L7, this.LabBig, this.L8, this.CmbMoudle, this.L9, this.TxtMoudleName, this.BtnSaveMoudle, this.BtnDeleteMoudle, this.BtnSave, this.BtnPrint,
+                this.RbCode, this.TxtBeginCode, this.L10, this.TxtEndCode, this.RbDate, this.DtBegin, this.L11, this.DtEnd, this.ChkPreview, this.BtnPrintSaved, this.pictureBox2 });
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
@@ -457,6 +513,21 @@ namespace BriteTra
             {
                 new ReceiptPrint(Login.ChineseName, reCode, reCode, "1", "0", false).ShowDialog();
                 Clear();
+            }
+        }
+
+        /// <summary>
+        /// 打印已保存的收据：按收据编号或开票日期的范围，预览或直接打印
+        /// </summary>
+        private void BtnPrintSaved_Click(object sender, EventArgs e)
+        {
+            if (RbCode.Checked)
+            {
+                new ReceiptPrint(Login.ChineseName, bo.StrReplace(TxtBeginCode.Text), bo.StrReplace(TxtEndCode.Text), ChkPreview.Checked ? "0" : "1", "0", false).ShowDialog();
+            }
+            else
+            {
+                new ReceiptPrint(Login.ChineseName, DtBegin.Value.ToShortDateString(), DtEnd.Value.ToShortDateString(), ChkPreview.Checked ? "0" : "1", "1", false).ShowDialog();
             }
         }
 

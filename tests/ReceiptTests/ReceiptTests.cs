@@ -113,7 +113,7 @@ namespace ReceiptTests
         {
             LogIn();
             Ui.Run(() => Ui.Click(Fill("上海测试公司", Rent, Deposit), "BtnSave_Click"));
-            Assert.Equal(new[] { "收据复制成功！新收据编号为：SJ00002" }, Ui.Run(() => Ui.Click(Open(new CopyReceipt()), "pictureBox1_Click")));
+            Assert.Equal(new[] { "收据复制成功！新收据编号为：SJ00002\n是否现在打印新收据？" }, Ui.Run(() => Ui.Click(Open(new CopyReceipt()), "pictureBox1_Click")));
             DataRow copy = dop.ReId("SJ00002").Tables[0].Rows[0];
             Assert.Equal(new object[] { "1", 300.5m, "上海测试公司" }, new[] { copy["Status"], copy["SumMoney"], copy["RePaymentUnit"] });
             Assert.Equal(2, dop.Ds_Re_Settlement_Detailed(copy["Id"].ToString()).Tables[0].Rows.Count);
@@ -152,6 +152,43 @@ namespace ReceiptTests
             Assert.Empty(Ui.Run(() => Ui.Click(rp, "pictureBox1_Click")));
             Assert.Equal(1, NextPdfPages(pdfs));
             Assert.Equal("6", dop.PrintStatus("SJ00004"));
+        }
+
+        [Fact]
+        public void SavedReceiptsPrintByNumberRangeOrDateRange()
+        {
+            LogIn();
+            Ui.Run(() => Ui.Click(Fill("上海测试公司", Rent), "BtnSave_Click"));
+            Ui.Run(() => Ui.Click(Open(new CopyReceipt()), "pictureBox1_Click"), DialogResult.No);
+            Assert.Equal("1", dop.PrintStatus("SJ00002"));
+
+            // 打印已保存的收据 from SJ00001 to SJ00002: both printed, status 2.
+            NewReceipt f = Fill("");
+            Ui.Get<TextBox>(f, "TxtBeginCode").Text = "SJ00001";
+            Ui.Get<TextBox>(f, "TxtEndCode").Text = "SJ00002";
+            int pdfs = PdfCount();
+            Assert.Empty(Ui.Run(() => Ui.Click(f, "BtnPrintSaved_Click")));
+            Assert.Equal(2, NextPdfPages(pdfs));
+            Assert.Equal(new[] { "2", "2" }, new[] { dop.PrintStatus("SJ00001"), dop.PrintStatus("SJ00002") });
+
+            // A copy printed from CopyReceipt on Yes.
+            pdfs = PdfCount();
+            Assert.Single(Ui.Run(() => Ui.Click(Open(new CopyReceipt()), "pictureBox1_Click"), DialogResult.Yes));
+            Assert.Equal(1, NextPdfPages(pdfs));
+            Assert.Equal("2", dop.PrintStatus("SJ00003"));
+
+            // By date: a day with no saved receipt is refused; today's saved receipt is previewed (and stays saved).
+            Ui.Run(() => Ui.Click(Fill("上海测试公司", Rent), "BtnSave_Click"));
+            Ui.Get<RadioButton>(f, "RbDate").Checked = true;
+            Ui.Get<DateTimePicker>(f, "DtBegin").Value = Ui.Get<DateTimePicker>(f, "DtEnd").Value = DateTime.Today.AddDays(-1);
+            Assert.Equal(new[] { "没有符合条件的收据！" }, Ui.Run(() => Ui.Click(f, "BtnPrintSaved_Click")));
+            Ui.Get<DateTimePicker>(f, "DtEnd").Value = DateTime.Today;
+            Ui.Get<CheckBox>(f, "ChkPreview").Checked = true;
+            bool previewed = false;
+            Ui.OnForm<PrintPreviewDialog>(d => { previewed = true; d.Close(); });
+            Assert.Empty(Ui.Run(() => Ui.Click(f, "BtnPrintSaved_Click")));
+            Assert.True(previewed);
+            Assert.Equal("1", dop.PrintStatus("SJ00004"));
         }
 
         static DialogResult AdminCheck(string name, string pwd)
