@@ -295,11 +295,11 @@ namespace BriteTra
 
 		private void TxtContent_TextChanged(object sender, System.EventArgs e)
 		{
+			TxtSpell.Text=bo.GetPYString(bo.StrReplace(TxtContent.Text)).ToLower();
 			if(System.Text.Encoding.Default.GetByteCount(TxtSpell.Text)>24)
 			{
 				TxtSpell.Text=bo.GetFirstString(TxtSpell.Text,24);
 			}
-			TxtSpell.Text=bo.GetPYString(bo.StrReplace(TxtContent.Text)).ToLower();
 		}
 		
 		//取类别编号

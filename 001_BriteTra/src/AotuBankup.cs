@@ -279,13 +279,9 @@ namespace BriteTra
 				XmlElement xe=(XmlElement)xn1;
 				string name=xe.Name;
 			
-				XmlNodeList xls=xe.ChildNodes;
-				foreach(XmlNode xn2 in xls)
-				{
-					xn2.InnerText=xml[num].ToString();
-					// Only the first child node of each element is overwritten.
-					break;
-				}
+				// The element's text is replaced, so an element left empty by an earlier save takes
+				// the new value.
+				xe.InnerText=xml[num].ToString();
 				num++;
 			}
 			// The try covers only the save and the messages. Exceptions from Load or the node walk
@@ -358,23 +354,16 @@ namespace BriteTra
             XmlNode node = doc.SelectSingleNode("bankupSet");
             XmlNodeList nodes = node.ChildNodes;
             int num=0;
-            // Every child node of every element fills the next slot, so the file must hold four
-            // values in total. A fifth value runs past the array.
+            // The text of every element fills the next slot, an empty element as "", so the file
+            // must hold four elements. A fifth runs past the array.
             foreach (XmlNode xn1 in nodes)
             {
                 XmlElement xe = (XmlElement)xn1;
                 System.Console.WriteLine(xe.GetAttribute("genre"));
                 System.Console.WriteLine(xe.GetAttribute("ISBN"));
 
-                XmlNodeList xls = xe.ChildNodes;
-                foreach (XmlNode xn2 in xls)
-                {
-                    
-                        shuzhu[num] = xn2.InnerText;
-                        num++;
-                   
-                
-                }
+                shuzhu[num] = xe.InnerText;
+                num++;
             }
         }
 
@@ -416,8 +405,8 @@ namespace BriteTra
         private void TxtBfQz_Leave(object sender, System.EventArgs e)
         {
             Money mon = new Money();
-            string str = TxtBfFs.Text.ToString();
-            TxtBfFs.Text = mon.ToDBC(str);
+            string str = TxtBfQz.Text.ToString();
+            TxtBfQz.Text = mon.ToDBC(str);
         }
 	}
 }

@@ -291,6 +291,7 @@ namespace BriteTra
                 //配置文件丢失
                 MessageBox.Show("丢失文件 " + fileName + " , 请重新安装程序!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Application.Exit();
+                return false;
             }
 
             XmlDocument xmlDoc = new XmlDocument();

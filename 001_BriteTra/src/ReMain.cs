@@ -28,9 +28,9 @@ namespace BriteTra
         {
             // The menu is placed to the right of panel6 and 0x17 (23) pixels below the height of
             // pictureBox3. For example, with the image at X = 10, panel6 200 wide and the image 40
-            // high, it opens at (210, 63). Both values are screen coordinates, so the spot does
-            // not follow the form if it is moved.
-            this.contextMenuStrip1.Show(new Point(this.pictureBox3.Location.X + this.panel6.Width, this.pictureBox3.Height + 0x17));
+            // high, it opens at (210, 63). Both values are the form's client coordinates, so the
+            // spot follows the form when it is moved.
+            this.contextMenuStrip1.Show(this, new Point(this.pictureBox3.Location.X + this.panel6.Width, this.pictureBox3.Height + 0x17));
         }
 
         private void pictureBox3_MouseDown(object sender, MouseEventArgs e)
@@ -724,23 +724,22 @@ namespace BriteTra
 
         private void pictureBox64_MouseEnter(object sender, EventArgs e)
         {
-            this.pictureBox64.Image = ReceiptRes.收据管理鼠标经过;
+            this.pictureBox64.Image = ReceiptRes.操作栏_收据管理鼠标经过;
         }
 
         /// <summary>
         /// The active receipt button keeps its hover image after the pointer leaves, and the plain
-        /// normal image is used otherwise. Here the receipt button uses the top-bar images 收据管理鼠标经过
-        /// and 收据管理, while its MouseDown handler uses 操作栏_收据管理鼠标经过.
+        /// normal image is used otherwise, both from the operation bar like its MouseDown image.
         /// </summary>
         private void pictureBox64_MouseLeave(object sender, EventArgs e)
         {
             if (this.panel29.Visible)
             {
-                this.pictureBox64.Image = ReceiptRes.收据管理鼠标经过;
+                this.pictureBox64.Image = ReceiptRes.操作栏_收据管理鼠标经过;
             }
             else
             {
-                this.pictureBox64.Image = ReceiptRes.收据管理;
+                this.pictureBox64.Image = ReceiptRes.操作栏_收据管理;
             }
         }
 

@@ -262,6 +262,7 @@ namespace BriteTra
                             printPreviewDialog1.Document = printDoc;
                             printPreviewDialog1.WindowState = FormWindowState.Maximized;
                             printPreviewDialog1.ShowDialog(this);
+                            printPreviewDialog1.Dispose();
                     }
                     else
                     {
@@ -371,12 +372,17 @@ namespace BriteTra
         {
             try
             {
+                m_streams[m_currentPageIndex].Position = 0;
                 System.Drawing.Imaging.Metafile pageImage = new System.Drawing.Imaging.Metafile(m_streams[m_currentPageIndex]);
                 
                 ev.Graphics.DrawImage(pageImage, ev.PageBounds);
+                pageImage.Dispose();
 
                 m_currentPageIndex++;
                 ev.HasMorePages = (m_currentPageIndex < m_streams.Count);
+                //预览之后还可以从预览窗口打印：从第一页重新开始
+                if (!ev.HasMorePages)
+                    m_currentPageIndex = 0;
             }
             catch (Exception ee)
             {

@@ -719,6 +719,7 @@ namespace BriteTra
         {
             CustomerGroup customerGroup = new CustomerGroup();
             customerGroup.ShowDialog();
+            customerGroup.Dispose();
 
 
             // Clear first so the reload does not add the groups a second time. The reload uses the

@@ -305,6 +305,7 @@ namespace BriteTra
                     RepForm = new ReportForm("收据汇总报表", ReceiptTime, "KHHZ", Login.UnitName, "user", "CS", hzB);
                     RepForm.ShowDialog();
                 }
+                RepForm.Dispose();
             }
             else
             {
@@ -664,6 +665,7 @@ namespace BriteTra
             {
                 whereSql = whereSql + " and ReDate>=#" + begintime + "# and ReDate<=#" + endtime + "#";
             }
+            int fixedLength = whereSql.Length;
             //过滤查询条件
             if (CC1.Text != "")
             {
@@ -702,9 +704,10 @@ namespace BriteTra
                     {
                         if (ANDOR1.Text == "并且")
                         {
-                            // Each added condition is joined to the text built so far with no
-                            // parentheses. So an 或者 row is combined with everything before it by
-                            // the database's own and/or precedence.
+                            // Each added condition is joined to the conditions before it with no
+                            // parentheses, so an 或者 row follows the database's own and/or
+                            // precedence among the rows. All rows together stand in one pair of
+                            // parentheses after the account-set and date limits.
                             whereSql = whereSql + " and " + CC2.SelectedValue + " " + CB2.Text + " '%" + SqlText(CZ2.Text) + "%'";
                         }
                         else
@@ -923,7 +926,7 @@ namespace BriteTra
                     }
                 }
             }          
-            return whereSql;
+            return whereSql.Substring(0, fixedLength) + " and (1=1" + whereSql.Substring(fixedLength) + ")";
         }
 
         private void SelectContent()
@@ -1004,11 +1007,13 @@ namespace BriteTra
                     // Users who are not "user" get the PUnitName header and an empty role.
                     ReportForm RepForm = new ReportForm(PlanComBox.Text, ReceiptTime, Login.UnitName, "user", "CS", dt);
                     RepForm.ShowDialog();
+                    RepForm.Dispose();
                 }
                 else
                 {
                     ReportForm RepForm = new ReportForm(PlanComBox.Text, ReceiptTime, Login.PUnitName, "", "CS", dt);
                     RepForm.ShowDialog();
+                    RepForm.Dispose();
                 }
             }
             else
@@ -1026,7 +1031,7 @@ namespace BriteTra
             else if (!CkFp.Checked && !CkYdy.Checked && !CkYbc.Checked && !CkYhx.Checked && !ckTP.Checked)
             {
                 // If no box is ticked, a fixed status value is added in place of the list.
-                checksql += " and Re_Main.status='-520'";
+                checksql = " and Re_Main.status='-520'";
                 return checksql;
             }
             else

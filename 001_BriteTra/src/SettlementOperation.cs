@@ -363,13 +363,14 @@ namespace BriteTra
         /// </summary>
         private void Save()
         {
-            // The same cleaned name is used for the empty check, the duplicate check and storage.
+            // The same cleaned name is used for the empty check, the duplicate check and storage. On
+            // update the entry's own row does not count as a duplicate.
             if (bo.StrReplace(TxtContent.Text) == "")
             {
                 MessageBox.Show("结算方式不能为空！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (dop.IsNoSettlement(bo.StrReplace(TxtContent.Text)) > 0)
+            if (dop.IsNoSettlement(bo.StrReplace(TxtContent.Text)) > 0 && (this.OpType == "insert" || dop.GetSettlement("Name", bo.StrReplace(TxtContent.Text)).Tables[0].Rows[0]["Id"].ToString() != LabId.Text.Trim()))
             {
                 MessageBox.Show("结算方式已经存在！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;

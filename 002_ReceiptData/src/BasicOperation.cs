@@ -85,6 +85,7 @@ namespace ReceiptData
             {
                 TcpClient client = new TcpClient(strDomain, int.Parse(strPort));
                 NetworkStream stream = client.GetStream();
+                client.Close();
                 return 1;
             }
             catch (Exception)
@@ -218,21 +219,17 @@ namespace ReceiptData
             XmlNodeList firstlist = root.ChildNodes;
             int i = 0;
             string[] BankValue = new string[4];
-            // Children of every child node are written into BankValue in document order. More than
-            // four of them overflows the array, and that exception is not caught here.
+            // The text of every child element is written into BankValue in document order, an
+            // empty element as "". More than four of them overflows the array, and that exception
+            // is not caught here.
             foreach (XmlNode node in firstlist)
             {
                 XmlElement el = (XmlElement)node;
                 System.Console.WriteLine(el.GetAttribute("genre"));
                 System.Console.WriteLine(el.GetAttribute("ISBN"));
 
-                //获取每个节点下的所有子节点
-                XmlNodeList cNodeList = el.ChildNodes;
-                foreach (XmlNode cNode in cNodeList)
-                {
-                    BankValue[i] = cNode.InnerText;//新建的内容输入到数组中
-                    i++;
-                }
+                BankValue[i] = el.InnerText;//新建的内容输入到数组中
+                i++;
             }
 
             // "0" in the first value turns automatic backup off. The second value is the target

@@ -964,8 +964,8 @@ namespace ReceiptData
 		{
 			try
 			{
-				sql="select * from "+table+" where "+col+" like '%"+content+"%'";
-				ds=dp.getDataSetResult(sql);
+				sql="select * from "+table+" where "+col+" like ?";
+				ds=QueryWithParameters(sql,"%"+content+"%");
 				return ds;
 			}
 			catch
@@ -995,7 +995,7 @@ namespace ReceiptData
                     text1 += "%" + text2[i] + "%";
                 }
                 text1 = (text1.Replace("%%", "%")).Trim();
-                ds = dp.getDataSetResult("select * from Pm_ClinetInfo where Name like '" + text1 + "'");
+                ds = QueryWithParameters("select * from Pm_ClinetInfo where Name like ?", text1);
                 return ds;
 			}
 			catch
@@ -1423,7 +1423,7 @@ namespace ReceiptData
             }
             catch
             {
-                return result;
+                return false;
             }
         }
 		#endregion
@@ -2356,11 +2356,13 @@ namespace ReceiptData
 			{
 				if(strType=="insert")
 				{
-                    sql = "INSERT INTO Pm_ClinetInfo(CharId,GroupName, Name, Spell, NikeName, Address, Tel, Bank, BankNum, LinkMan, Email,UserId,AcoverId) values('" + strNo + "','" + strGroupName + "','" + strName + "','" + strSpell + "','" + strNikeName + "', '" + strAddress + "',  '" + strTel + "',  '" + strBank + "','" + strBankNum + "','" + StrLinkMan + "','" + strEmail + "'," + userid + "," + acoverid + ")";
+                    sql = "INSERT INTO Pm_ClinetInfo(CharId,GroupName, Name, Spell, NikeName, Address, Tel, Bank, BankNum, LinkMan, Email,UserId,AcoverId) values(?,?,?,?,?,?,?,?,?,?,?," + userid + "," + acoverid + ")";
+                    return ExecuteWithParameters(sql, strNo, strGroupName, strName, strSpell, strNikeName, strAddress, strTel, strBank, strBankNum, StrLinkMan, strEmail);
 				}
 				else if(strType=="update")
 				{
-                    sql = "Update Pm_ClinetInfo Set GroupName='" + strGroupName + "',Name='" + strName + "',Spell='" + strSpell + "',NikeName='" + strNikeName + "',Address='" + strAddress + "',Tel='" + strTel + "',Bank='" + strBank + "',BankNum='" + strBankNum + "',LinkMan='" + StrLinkMan + "',Email='" + strEmail + "' where Id=" + Id;
+                    sql = "Update Pm_ClinetInfo Set GroupName=?,Name=?,Spell=?,NikeName=?,Address=?,Tel=?,Bank=?,BankNum=?,LinkMan=?,Email=? where Id=" + Id;
+                    return ExecuteWithParameters(sql, strGroupName, strName, strSpell, strNikeName, strAddress, strTel, strBank, strBankNum, StrLinkMan, strEmail);
 				}
 				else if(strType=="delete")
 				{
@@ -2392,9 +2394,8 @@ namespace ReceiptData
         {
             try
             {
-                sql = "insert into Pm_ClinetInfo(CharId,GroupName,Name,Spell,Address,linkman,Tel,UserId,AcoverId) values('" + strNo + "','" + strGroupName + "','" + strName + "','" + strSpell + "','" + address + "','" + linkman + "','" + tel + "'," + userid + "," + acoverid + ")";
-                result = dp.ExeSql(sql);
-                return result;
+                sql = "insert into Pm_ClinetInfo(CharId,GroupName,Name,Spell,Address,linkman,Tel,UserId,AcoverId) values(?,?,?,?,?,?,?," + userid + "," + acoverid + ")";
+                return ExecuteWithParameters(sql, strNo, strGroupName, strName, strSpell, address, linkman, tel);
             }
             catch
             {
@@ -2558,7 +2559,7 @@ namespace ReceiptData
                 }
                 for (int i = 0; i < dsDs_Re_Settlement_Detailed.Tables[0].Rows.Count; i++)
                 {
-                    sql = "Insert into Re_Settlement_Detailed(ReId,RowId,[Money],SettlementMode,SettlementNum,[Note]) values(" + ReId + "," + dsDs_Re_Column_Detail.Tables[0].Rows[i]["RowId"].ToString() + ",'" + dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["Money"].ToString() + "','" + dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["SettlementMode"].ToString() + "','" + dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["SettlementNum"].ToString() + "','" + dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["Note"].ToString() + "')";
+                    sql = "Insert into Re_Settlement_Detailed(ReId,RowId,[Money],SettlementMode,SettlementNum,[Note]) values(" + ReId + "," + dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["RowId"].ToString() + ",'" + dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["Money"].ToString() + "','" + dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["SettlementMode"].ToString() + "','" + dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["SettlementNum"].ToString() + "','" + dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["Note"].ToString() + "')";
                     dp.ExeSql(sql);
                 }
             }
@@ -2614,7 +2615,7 @@ namespace ReceiptData
                 }
                 for (int i = 0; i < dsDs_Re_Settlement_Detailed.Tables[0].Rows.Count; i++)
                 {
-                    sql = "Insert into Re_Settlement_Detailed(ReId,RowId,[Money],SettlementMode,SettlementNum,[Note]) values(" + ReId + "," + dsDs_Re_Column_Detail.Tables[0].Rows[i]["RowId"].ToString() + ",'" + dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["Money"].ToString() + "','" + dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["SettlementMode"].ToString() + "','" + dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["SettlementNum"].ToString() + "','" + dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["Note"].ToString() + "')";
+                    sql = "Insert into Re_Settlement_Detailed(ReId,RowId,[Money],SettlementMode,SettlementNum,[Note]) values(" + ReId + "," + dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["RowId"].ToString() + ",'" + dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["Money"].ToString() + "','" + dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["SettlementMode"].ToString() + "','" + dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["SettlementNum"].ToString() + "','" + dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["Note"].ToString() + "')";
                     cmd.CommandText = sql;
                     cmd.ExecuteNonQuery();
                 }
@@ -2672,7 +2673,7 @@ namespace ReceiptData
 				}
 				for(int i=0;i<dsDs_Re_Settlement_Detailed.Tables[0].Rows.Count;i++)
 				{
-					sql="Insert into Re_Settlement_Detailed(ReId,RowId,[Money],SettlementMode,SettlementNum,[Note]) values("+ReId+","+dsDs_Re_Column_Detail.Tables[0].Rows[i]["RowId"].ToString()+",'"+dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["Money"].ToString()+"','"+dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["SettlementMode"].ToString()+"','"+dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["SettlementNum"].ToString()+"','"+dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["Note"].ToString()+"')";
+					sql="Insert into Re_Settlement_Detailed(ReId,RowId,[Money],SettlementMode,SettlementNum,[Note]) values("+ReId+","+dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["RowId"].ToString()+",'"+dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["Money"].ToString()+"','"+dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["SettlementMode"].ToString()+"','"+dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["SettlementNum"].ToString()+"','"+dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["Note"].ToString()+"')";
 					dp.ExeSql(sql);
 				}
 			}
@@ -2712,7 +2713,7 @@ namespace ReceiptData
 				}
 				for(int i=0;i<iCount1;i++)
 				{
-					sql="Insert into Re_Settlement_Detailed(ReId,RowId,[Money],SettlementMode,SettlementNum,[Note]) values("+Id+","+dsDs_Re_Column_Detail.Tables[0].Rows[i]["RowId"].ToString()+",'"+dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["Money"].ToString()+"','"+dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["SettlementMode"].ToString()+"','"+dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["SettlementNum"].ToString()+"','"+dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["Note"].ToString()+"')";
+					sql="Insert into Re_Settlement_Detailed(ReId,RowId,[Money],SettlementMode,SettlementNum,[Note]) values("+Id+","+dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["RowId"].ToString()+",'"+dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["Money"].ToString()+"','"+dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["SettlementMode"].ToString()+"','"+dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["SettlementNum"].ToString()+"','"+dsDs_Re_Settlement_Detailed.Tables[0].Rows[i]["Note"].ToString()+"')";
 					dp.ExeSql(sql);
 				}
 			}
@@ -2841,7 +2842,7 @@ namespace ReceiptData
 		{
 			for(int i=0;i<dg.Rows.Count;i++)
 			{
-				if(dg.Rows[i].Cells[1].Value.ToString()=="True" && SelectDRID(dg.Rows[i].Cells[0].Value.ToString()).Tables[0].Rows.Count<=0)
+				if(dg.Rows[i].Cells[1].Value.ToString()=="True" && SelectWRID(dg.Rows[i].Cells[0].Value.ToString()).Tables[0].Rows.Count<=0)
 				{
 					sql="Insert into CavWRID(Id,ReDate,ReCode,RePaymentUnit,SumMoney,UserChineseName) values("+dg.Rows[i].Cells[0].Value.ToString()+",'"+dg.Rows[i].Cells[2].Value.ToString()+"','"+dg.Rows[i].Cells[3].Value.ToString()+"','"+dg.Rows[i].Cells[4].Value.ToString()+"','"+dg.Rows[i].Cells[5].Value.ToString()+"','"+dg.Rows[i].Cells[6].Value.ToString()+"')";
 					dp.ExeSql(sql);
@@ -2920,7 +2921,7 @@ namespace ReceiptData
 				}
 				for(int i=0;i<ds_column.Tables[0].Rows.Count;i++)
 				{
-					sql="Insert into Moulde_Re_Column_Detail(MouldeId,RowId,Content,ReceItemName,[Money],[Note]) values("+id+","+ds_settlement.Tables[0].Rows[i]["RowId"]+",'"+ds_column.Tables[0].Rows[i]["Content"].ToString()+"','"+ds_column.Tables[0].Rows[i]["ReceItemName"].ToString()+"','"+ds_column.Tables[0].Rows[i]["Money"].ToString()+"','"+ds_column.Tables[0].Rows[i]["Note"].ToString()+"')";
+					sql="Insert into Moulde_Re_Column_Detail(MouldeId,RowId,Content,ReceItemName,[Money],[Note]) values("+id+","+ds_column.Tables[0].Rows[i]["RowId"]+",'"+ds_column.Tables[0].Rows[i]["Content"].ToString()+"','"+ds_column.Tables[0].Rows[i]["ReceItemName"].ToString()+"','"+ds_column.Tables[0].Rows[i]["Money"].ToString()+"','"+ds_column.Tables[0].Rows[i]["Note"].ToString()+"')";
 					dp.ExeSql(sql);
 				}
 				return true;
@@ -2941,6 +2942,8 @@ namespace ReceiptData
             try
             {
                 sql = "delete from Moulde_Re_Column_Detail where MouldeId=" + moudleId;
+                dp.ExeSql(sql);
+                sql = "delete from Moulde_Re_Settlement_Detailed where MouldeId=" + moudleId;
                 dp.ExeSql(sql);
                 sql = "delete from Moulde_Re_Main where id=" + moudleId;
                 dp.ExeSql(sql);

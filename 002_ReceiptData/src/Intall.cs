@@ -22,6 +22,8 @@ namespace ReceiptData
             Microsoft.Win32.RegistryKey newsubReg = objSubReg.CreateSubKey("RMS");//写入新的数据库路径
             newsubReg.SetValue("Path", path);//添加数据库路径
             newsubReg.SetValue("Edition", Edition);//添加版本备份
+            newsubReg.Close();
+            objSubReg.Close();
         }
         public void WriteRegistryKey1(string path)
         {
@@ -30,6 +32,7 @@ namespace ReceiptData
             // administrator rights.
             objKey = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
             objKey.SetValue("RMSSTART", path);
+            objKey.Close();
         }
         REG.Service sv = new REG.Service();
         public void IntallInformation()

@@ -38,12 +38,12 @@ namespace ReceiptTests
             string code = dop.ProductionReCode("SJ", "00000", now, 5);
             DataTable cols = new DataTable(), pay = new DataTable();
             foreach (string c in new[] { "RowId", "content", "ReceItemName", "Money", "Note" }) cols.Columns.Add(c);
-            foreach (string c in new[] { "Money", "SettlementMode", "SettlementNum", "Note" }) pay.Columns.Add(c);
+            foreach (string c in new[] { "RowId", "Money", "SettlementMode", "SettlementNum", "Note" }) pay.Columns.Add(c);
             decimal sum = 0;
             for (int i = 0; i < items.Length; i += 2)
             {
                 cols.Rows.Add(i / 2 + 1, "", items[i], items[i + 1], "");
-                pay.Rows.Add(items[i + 1], "1", "", "");
+                pay.Rows.Add(i / 2 + 1, items[i + 1], "1", "", "");
                 sum += Convert.ToDecimal(items[i + 1]);
             }
             DataSet dc = new DataSet(), dp = new DataSet();
@@ -121,11 +121,13 @@ namespace ReceiptTests
 
             Assert.Equal(new[] { "客户名称不能为空！" }, Ui.Run(() => Ui.Click(ci, "pictureBox1_Click")));
             Ui.Get<TextBox>(ci, "TxtName").Text = "Acme 公司";
+            Ui.Get<TextBox>(ci, "TxtAddress").Text = "St John's Road";
             Assert.Equal(new[] { "客户添加成功！" }, Ui.Run(() => Ui.Click(ci, "pictureBox1_Click")));
             Assert.Equal("0002", Ui.Get<TextBox>(ci, "TxtNum").Text);   // ready for the next one
             ci.Close();
             DataRow c = dop.GetCustomer("Name", "Acme公司").Tables[0].Rows[0];
-            Assert.Equal(new object[] { "0001", "华东上海", 1L }, new[] { c["CharId"], c["GroupName"], c["AcoverId"] });
+            Assert.Equal(new object[] { "0001", "华东上海", 1L, "St John's Road" }, new[] { c["CharId"], c["GroupName"], c["AcoverId"], c["Address"] });
+            Assert.Single(dop.search("Pm_ClinetInfo", "Address", "John's").Tables[0].Rows);
 
             CustomerList list = Books.Show(new CustomerList());
             DataGridView grid = Ui.Get<DataGridView>(list, "dataGridView1");

@@ -39,8 +39,8 @@ namespace ReceiptTests
             items.Columns.Add("RowId"); items.Columns.Add("content"); items.Columns.Add("ReceItemName"); items.Columns.Add("Money"); items.Columns.Add("Note");
             items.Rows.Add("1", "房租", "租金", money, "");
             DataTable pay = new DataTable();
-            pay.Columns.Add("Money"); pay.Columns.Add("SettlementMode"); pay.Columns.Add("SettlementNum"); pay.Columns.Add("Note");
-            pay.Rows.Add(money, dop.GetSettlement().Tables[0].Rows[0]["Id"].ToString(), "", "");
+            pay.Columns.Add("RowId"); pay.Columns.Add("Money"); pay.Columns.Add("SettlementMode"); pay.Columns.Add("SettlementNum"); pay.Columns.Add("Note");
+            pay.Rows.Add("1", money, dop.GetSettlement().Tables[0].Rows[0]["Id"].ToString(), "", "");
             dop.ReceiptOperation(NowCode(aid).ToString(), code, aid, "123456", "测试单位", "付款单位", money, "张三", date, "", Set(items), Set(pay));
             return code;
         }
@@ -115,6 +115,23 @@ namespace ReceiptTests
             Assert.Equal(0, dop.GetTodayPrintReceiptCount());
             Assert.True(dop.UpdateStatus("2", "SJ00001"));
             Assert.Equal(1, dop.GetTodayPrintReceiptCount());
+
+            // One item paid two ways: both settlements keep the item's row, when saved, edited and copied.
+            DataSet items = dop.Ds_Copy_Re_Column_Detail(main["Id"].ToString()), pay = dop.Ds_Re_Settlement_Detailed(main["Id"].ToString());
+            pay.Tables[0].Rows[0]["Money"] = 100;
+            pay.Tables[0].Rows.Add(1, pay.Tables[0].Rows[0]["SettlementMode"], "A1", 20.5m, "");
+            dop.UpdateReceipt("付款单位", "120.5", "", main["Id"].ToString(), pay, items);
+            dop.ReceiptOperation("2", "SJ00003", aid, "张三", dop.Ds_Re_Main("SJ00001"), items, pay);
+            foreach (string code in new[] { "SJ00001", "SJ00003" })
+                Assert.Equal(new[] { "1:100", "1:20.5" }, dop.Ds_Re_Settlement_Detailed(dop.ReId(code).Tables[0].Rows[0]["Id"].ToString()).Tables[0].Rows.Cast<DataRow>().Select(r => r["RowId"] + ":" + r["Money"]));
+
+            // Put on the printed list: a receipt already on the list to print is added; one already there is not added twice.
+            DataGridView dg = new DataGridView { AllowUserToAddRows = false, ColumnCount = 7 };
+            dg.Rows.Add(main["Id"], "True", main["ReDate"], "SJ00001", "付款单位", "120.5", "张三");
+            dop.InserCavD(dg);
+            dop.InserCavWG(dg);
+            dop.InserCavWG(dg);
+            Assert.Single(dop.NowNoReceipt().Tables[0].Rows);
         }
 
         [Fact]
@@ -144,8 +161,11 @@ namespace ReceiptTests
             string oldId = dop.ReId(old).Tables[0].Rows[0]["Id"].ToString();
             DataSet main = dop.Ds_ReMain(oldId, "张三"), items = dop.Ds_Column_Detail(oldId), pay = dop.Ds_Settlement_Detailed(oldId);
 
-            // A failure part way (a settlement row without its item row) leaves nothing behind.
-            Assert.False(dop.ReceiptReturnTicket(oldId, "1", "SJ00002", aid, "张三", "开错", main, Set(new DataTable()), pay));
+            // A failure part way (an item row without its columns) leaves nothing behind.
+            DataTable bad = new DataTable();
+            bad.Columns.Add("RowId");
+            bad.Rows.Add("1");
+            Assert.False(dop.ReceiptReturnTicket(oldId, "1", "SJ00002", aid, "张三", "开错", main, Set(bad), pay));
             Assert.Equal(1, Count("select count(*) from Re_Main"));
             Assert.Equal(1, NowCode(aid));
             Assert.Equal("", dop.ReId(old).Tables[0].Rows[0]["col1"].ToString());

@@ -105,8 +105,8 @@ namespace ReceiptTests
                         var ab = new AotuBankup();
                         Ui.Get<CheckBox>(ab, "checkBox1").Checked = on;
                         Ui.Get<TextBox>(ab, "TxtPath").Text = dir;
-                        Ui.Get<TextBox>(ab, "TxtBfQz").Text = "rc";
-                        Ui.Get<TextBox>(ab, "TxtBfFs").Text = "５０";
+                        Ui.Get<TextBox>(ab, "TxtBfQz").Text = "ｒｃ";
+                        Ui.Get<TextBox>(ab, "TxtBfFs").Text = "50";
                         Ui.Click(ab, "TxtBfQz_Leave");
                         Ui.Click(ab, "pictureBox1_Click");
                         foreach (string f in Directory.GetFiles(dir)) File.Delete(f);
@@ -117,6 +117,20 @@ namespace ReceiptTests
                 }
                 Assert.Contains("<IsAuto>0</IsAuto>", File.ReadAllText(xml));
                 Assert.Contains("<Mode>50</Mode>", File.ReadAllText(xml));
+
+                // A blank prefix is saved and read back in its own place, by the dialog and by the backup.
+                Ui.Run(() =>
+                {
+                    var ab = new AotuBankup();
+                    Ui.Get<CheckBox>(ab, "checkBox1").Checked = true;
+                    Ui.Get<TextBox>(ab, "TxtBfQz").Text = "";
+                    Ui.Click(ab, "pictureBox1_Click");
+                    BasicOperation.bo.AotuBack();
+                });
+                var again = new AotuBankup();
+                Assert.Equal(new[] { "", "50" }, new[] { Ui.Get<TextBox>(again, "TxtBfQz").Text, Ui.Get<TextBox>(again, "TxtBfFs").Text });
+                again.Dispose();
+                Assert.Single(Directory.GetFiles(dir, "_*.kxbak"));
             }
             finally
             {

@@ -185,9 +185,20 @@ namespace ReceiptTests
             Ui.Get<DateTimePicker>(f, "DtEnd").Value = DateTime.Today;
             Ui.Get<CheckBox>(f, "ChkPreview").Checked = true;
             bool previewed = false;
-            Ui.OnForm<PrintPreviewDialog>(d => { previewed = true; d.Close(); });
+            // The preview window's print button prints the previewed page again (as on .NET: Mono's button does nothing,
+            // and its preview keeps its own print controller on the document).
+            Ui.OnForm<PrintPreviewDialog>(d =>
+            {
+                Application.DoEvents();
+                previewed = true;
+                d.Document.PrintController = new System.Drawing.Printing.StandardPrintController();
+                d.Document.Print();
+                d.Close();
+            });
+            pdfs = PdfCount();
             Assert.Empty(Ui.Run(() => Ui.Click(f, "BtnPrintSaved_Click")));
             Assert.True(previewed);
+            Assert.Equal(1, NextPdfPages(pdfs));
             Assert.Equal("1", dop.PrintStatus("SJ00004"));
         }
 

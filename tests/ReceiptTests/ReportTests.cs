@@ -43,12 +43,22 @@ namespace ReceiptTests
             Books.Receipt(11, "乙", "租金", "20");         // other payer
             string b = Books.Receipt(20, "甲", "电费", "30");
             Books.Receipt(25, "甲", "租金", "40");         // after the range
+            Books.Receipt(28, "乙", "租金", "50");
             SetSearch ss = Dates(Books.Show(new SetSearch(0, "user")), 5, 21);
             Ui.Get<ComboBox>(ss, "CC1").Text = "付款单位";
             Ui.Get<ComboBox>(ss, "CZ1").Text = "甲";
             DataTable t = Report(ss);
             Assert.Equal(new[] { a, b }, Column(t, "收据编号"));
             Assert.Equal(new[] { moy.ToMoney(10), moy.ToMoney(30) }, Column(t, "收款金额"));
+
+            // 或者 widens the conditions, never the period.
+            ss = Dates(Books.Show(new SetSearch(0, "user")), 5, 21);
+            Ui.Get<ComboBox>(ss, "CC1").Text = Ui.Get<ComboBox>(ss, "CC2").Text = "付款单位";
+            Ui.Get<ComboBox>(ss, "CZ1").Text = "甲";
+            Ui.Get<ComboBox>(ss, "ANDOR1").Text = "或者";
+            Ui.Get<ComboBox>(ss, "CB2").Text = "=";
+            Ui.Get<ComboBox>(ss, "CZ2").Text = "乙";
+            Assert.Equal(new[] { 10m, 20m, 30m }.Select(moy.ToMoney), Column(Report(ss), "收款金额"));
         }
 
         [Fact]
