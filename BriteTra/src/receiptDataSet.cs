@@ -340,7 +340,7 @@ namespace BriteTra
 			public Re_MainRow AddRe_MainRow(string ReCode, int ACoverId, string ComTaxRegNum, string ComName, string RePaymentUnit, decimal SumMoney, string UserChineseName, DateTime ReDate, DateTime CreateReDate, string Status, DateTime FreeDate, DateTime CheckDate, string CheckNum, string col1, string col2, string col3, string SmallMoney, string BigMoney)
 			{
 				Re_MainRow re_MainRow = (Re_MainRow)NewRow();
-				object[] array2 = (re_MainRow.ItemArray = new object[19]
+				re_MainRow.ItemArray = new object[19]
 				{
 					null,
 					ReCode,
@@ -361,7 +361,7 @@ namespace BriteTra
 					col3,
 					SmallMoney,
 					BigMoney
-				});
+				};
 				base.Rows.Add(re_MainRow);
 				return re_MainRow;
 			}
@@ -663,7 +663,7 @@ namespace BriteTra
 			public Re_Column_DetailRow AddRe_Column_DetailRow(Re_MainRow parentRe_MainRowByRe_Main_Re_Column_Detail, string Content, string ReceItemName, decimal Money, string Note, string col1, string col2, string col3)
 			{
 				Re_Column_DetailRow re_Column_DetailRow = (Re_Column_DetailRow)NewRow();
-				object[] array2 = new object[8]
+				object[] columnValuesArray = new object[8]
 				{
 					null,
 					Content,
@@ -676,9 +676,9 @@ namespace BriteTra
 				};
 				if (parentRe_MainRowByRe_Main_Re_Column_Detail != null)
 				{
-					array2[0] = parentRe_MainRowByRe_Main_Re_Column_Detail[0];
+					columnValuesArray[0] = parentRe_MainRowByRe_Main_Re_Column_Detail[0];
 				}
-				re_Column_DetailRow.ItemArray = array2;
+				re_Column_DetailRow.ItemArray = columnValuesArray;
 				base.Rows.Add(re_Column_DetailRow);
 				return re_Column_DetailRow;
 			}
@@ -950,7 +950,7 @@ namespace BriteTra
 			public Re_BaseInfoRow AddRe_BaseInfoRow(DateTime 会计起始日期, DateTime 会计结束日期, string 单位名称, string 操作员, string 报表头)
 			{
 				Re_BaseInfoRow re_BaseInfoRow = (Re_BaseInfoRow)NewRow();
-				object[] array2 = (re_BaseInfoRow.ItemArray = new object[5] { 会计起始日期, 会计结束日期, 单位名称, 操作员, 报表头 });
+				re_BaseInfoRow.ItemArray = new object[5] { 会计起始日期, 会计结束日期, 单位名称, 操作员, 报表头 };
 				base.Rows.Add(re_BaseInfoRow);
 				return re_BaseInfoRow;
 			}
@@ -2236,9 +2236,9 @@ namespace BriteTra
 		{
 			BeginInit();
 			InitClass();
-			CollectionChangeEventHandler value = SchemaChanged;
-			base.Tables.CollectionChanged += value;
-			base.Relations.CollectionChanged += value;
+			CollectionChangeEventHandler schemaChangedHandler = SchemaChanged;
+			base.Tables.CollectionChanged += schemaChangedHandler;
+			base.Relations.CollectionChanged += schemaChangedHandler;
 			EndInit();
 		}
 
@@ -2249,16 +2249,16 @@ namespace BriteTra
 			if (IsBinarySerialized(info, context))
 			{
 				InitVars(false);
-				CollectionChangeEventHandler value = SchemaChanged;
-				base.Tables.CollectionChanged += value;
-				base.Relations.CollectionChanged += value;
+				CollectionChangeEventHandler binarySchemaChangedHandler = SchemaChanged;
+				base.Tables.CollectionChanged += binarySchemaChangedHandler;
+				base.Relations.CollectionChanged += binarySchemaChangedHandler;
 				return;
 			}
-			string s = (string)info.GetValue("XmlSchema", typeof(string));
+			string strSchema = (string)info.GetValue("XmlSchema", typeof(string));
 			if (DetermineSchemaSerializationMode(info, context) == SchemaSerializationMode.IncludeSchema)
 			{
 				DataSet dataSet = new DataSet();
-				dataSet.ReadXmlSchema(new XmlTextReader(new StringReader(s)));
+				dataSet.ReadXmlSchema(new XmlTextReader(new StringReader(strSchema)));
 				if (dataSet.Tables["Re_Main"] != null)
 				{
 					base.Tables.Add(new Re_MainDataTable(dataSet.Tables["Re_Main"]));
@@ -2282,12 +2282,12 @@ namespace BriteTra
 			}
 			else
 			{
-				ReadXmlSchema(new XmlTextReader(new StringReader(s)));
+				ReadXmlSchema(new XmlTextReader(new StringReader(strSchema)));
 			}
 			GetSerializationData(info, context);
-			CollectionChangeEventHandler value2 = SchemaChanged;
-			base.Tables.CollectionChanged += value2;
-			Relations.CollectionChanged += value2;
+			CollectionChangeEventHandler schemaChangedHandler = SchemaChanged;
+			base.Tables.CollectionChanged += schemaChangedHandler;
+			Relations.CollectionChanged += schemaChangedHandler;
 		}
 
 		[DebuggerNonUserCode]
@@ -2301,10 +2301,10 @@ namespace BriteTra
 		[DebuggerNonUserCode]
 		public override DataSet Clone()
 		{
-			receiptDataSet obj = (receiptDataSet)base.Clone();
-			obj.InitVars();
-			obj.SchemaSerializationMode = SchemaSerializationMode;
-			return obj;
+			receiptDataSet clone = (receiptDataSet)base.Clone();
+			clone.InitVars();
+			clone.SchemaSerializationMode = SchemaSerializationMode;
+			return clone;
 		}
 
 		[DebuggerNonUserCode]
