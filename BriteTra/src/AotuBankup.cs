@@ -277,7 +277,6 @@ namespace BriteTra
 			foreach(XmlNode xn1 in nodes)
 			{
 				XmlElement xe=(XmlElement)xn1;
-				string name=xe.Name;
 			
 				// The element's text is replaced, so an element left empty by an earlier save takes
 				// the new value.

@@ -9,8 +9,8 @@ namespace BriteTra
     public partial class ReMain : Form
     {
         /// <summary>
-        /// Shared instance taken from ReceiptData.BasicOperation.bo when the form is built; no
-        /// member of this form reads it.
+        /// Shared instance taken from ReceiptData.BasicOperation.bo when the form is built;
+        /// ReMain_Load reads its print settings and ReMain_FormClosing runs its backup.
         /// </summary>
         ReceiptData.BasicOperation bo = ReceiptData.BasicOperation.bo;
 
@@ -165,8 +165,8 @@ namespace BriteTra
         private void pictureBox17_Click(object sender, EventArgs e)
         {
             // Lock is shown modally, so this window takes no input until the lock dialog closes.
-            Lock lock2 = new Lock("user");
-            lock2.ShowDialog();
+            Lock lockDialog = new Lock("user");
+            lockDialog.ShowDialog();
         }
 
         private void pictureBox17_MouseDown(object sender, MouseEventArgs e)

@@ -288,8 +288,8 @@ namespace BriteTra
 
         private void TxtContent_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            // Key value 13 is Enter, which saves from the name box.
-            if (e.KeyValue == 13)
+            // Enter saves from the name box.
+            if (e.KeyCode == Keys.Enter)
             {
                 Save();
             }
@@ -312,23 +312,23 @@ namespace BriteTra
                     // A CharId that is not numeric makes Convert throw.
                     if (CharId > i)
                     {
-                        string g = "0000";
+                        string zeros = "0000";
                         // The code is zero-padded to four digits, so "0000".Substring(0, 3) + "3"
                         // gives "0003". A five-digit number makes the length negative, and
                         // Substring throws.
-                        string p = g.Substring(0, 4 - i.ToString().Length);
-                        string d = p + i.ToString();
-                        TxtNum.Text = d;
+                        string pad = zeros.Substring(0, 4 - i.ToString().Length);
+                        string code = pad + i.ToString();
+                        TxtNum.Text = code;
                         return;
                     }
                 }
                 // With no gap, the code is the row count plus one, so three rows give "0004".
                 if (TxtNum.Text.Trim() == "")
                 {
-                    string p = "0000";
-                    string d = p.Substring(0, 4 - ((ds.Tables[0].Rows.Count + 1).ToString()).Length);
-                    string g = d + (ds.Tables[0].Rows.Count + 1).ToString();
-                    TxtNum.Text = g;
+                    string zeros = "0000";
+                    string pad = zeros.Substring(0, 4 - ((ds.Tables[0].Rows.Count + 1).ToString()).Length);
+                    string code = pad + (ds.Tables[0].Rows.Count + 1).ToString();
+                    TxtNum.Text = code;
                 }
             }
             else

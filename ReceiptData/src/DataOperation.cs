@@ -982,20 +982,20 @@ namespace ReceiptData
 		{
 			try
 			{
-				string text;
-				string text1;
-				char[] text2=new char[100];
-                text = "";
-                text1 = "";
-                text = strunit;
-                text2 = text.ToCharArray();
+				string unitName;
+				string pattern;
+				char[] chars=new char[100];
+                unitName = "";
+                pattern = "";
+                unitName = strunit;
+                chars = unitName.ToCharArray();
 
-                for (int i = 0; i < text.Length; i++)
+                for (int i = 0; i < unitName.Length; i++)
                 {
-                    text1 += "%" + text2[i] + "%";
+                    pattern += "%" + chars[i] + "%";
                 }
-                text1 = (text1.Replace("%%", "%")).Trim();
-                ds = QueryWithParameters("select * from Pm_ClinetInfo where Name like ?", text1);
+                pattern = (pattern.Replace("%%", "%")).Trim();
+                ds = QueryWithParameters("select * from Pm_ClinetInfo where Name like ?", pattern);
                 return ds;
 			}
 			catch
@@ -2990,8 +2990,8 @@ namespace ReceiptData
             try
             {
                 sql = "select count(*) from T_Status where SName='退票'";
-                string mm = dp.getExecuteScalar(sql);
-                if (mm == "0")
+                string statusCount = dp.getExecuteScalar(sql);
+                if (statusCount == "0")
                 {
                     sql = "insert into T_Status(sid,sname) values('5','退票')";
                     dp.ExeSql(sql);
@@ -3001,10 +3001,10 @@ namespace ReceiptData
                 }
 
                 sql = "select * from re_main where 1>2";
-                DataSet moduleId = dp.getDataSetResult(sql);
-                if (moduleId != null)
+                DataSet dsReMain = dp.getDataSetResult(sql);
+                if (dsReMain != null)
                 {
-                    if (moduleId.Tables[0].Columns.IndexOf("col1") < 0)
+                    if (dsReMain.Tables[0].Columns.IndexOf("col1") < 0)
                     {
                         sql = "ALTER TABLE re_main add column col1 text(50)";
                         dp.ExeSql(sql);
