@@ -530,12 +530,12 @@ namespace BriteTra
 
         private void LoginPic_MouseEnter(object sender, EventArgs e)
         {
-            LoginPic.Image = (Image)ReceiptRes.登陆鼠标经过;
+            LoginPic.Image = ReceiptRes.登陆鼠标经过;
         }
       
         private void LoginPic_MouseLeave(object sender, EventArgs e)
         {
-            LoginPic.Image = (Image)ReceiptRes.登陆;
+            LoginPic.Image = ReceiptRes.登陆;
         }
 
         //取消
@@ -546,12 +546,12 @@ namespace BriteTra
 
         private void CancelPic_MouseEnter(object sender, EventArgs e)
         {
-            CancelPic.Image = (Image)ReceiptRes.取消鼠标经过;
+            CancelPic.Image = ReceiptRes.取消鼠标经过;
         }
 
          private void CancelPic_MouseLeave(object sender, EventArgs e)
         {
-             CancelPic.Image = (Image)ReceiptRes.取消;
+             CancelPic.Image = ReceiptRes.取消;
         }
 
         private void UserName_TextChanged(object sender, EventArgs e)
@@ -593,7 +593,7 @@ namespace BriteTra
         {
             // Enter moves from name to password to account set; Enter on the account set submits
             // the login.
-            if (e.KeyValue == 13)//enter
+            if (e.KeyCode == Keys.Enter)//enter
             {
                 UserPwd.Focus();
             }
@@ -601,7 +601,7 @@ namespace BriteTra
 
         private void UserPwd_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            if (e.KeyValue == 13)//enter
+            if (e.KeyCode == Keys.Enter)//enter
             {
                 ComAcover.Focus();
             }
@@ -609,7 +609,7 @@ namespace BriteTra
 
         private void ComAcover_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            if (e.KeyValue == 13)//enter
+            if (e.KeyCode == Keys.Enter)//enter
             {
                 Submit();
             }

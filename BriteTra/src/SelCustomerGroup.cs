@@ -124,7 +124,7 @@ namespace BriteTra
             // pictureBox3
             // 
             this.pictureBox3.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBox3.Image = (System.Drawing.Image)ReceiptRes.关闭;
+            this.pictureBox3.Image = ReceiptRes.关闭;
             this.pictureBox3.Location = new System.Drawing.Point(215, 366);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(82, 23);
@@ -137,7 +137,7 @@ namespace BriteTra
             // pictureBox2
             // 
             this.pictureBox2.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBox2.Image = (System.Drawing.Image)ReceiptRes.确定;
+            this.pictureBox2.Image = ReceiptRes.确定;
             this.pictureBox2.Location = new System.Drawing.Point(116, 366);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(82, 23);
@@ -150,7 +150,7 @@ namespace BriteTra
             // pictureBox1
             // 
             this.pictureBox1.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBox1.Image = (System.Drawing.Image)ReceiptRes.查询;
+            this.pictureBox1.Image = ReceiptRes.查询;
             this.pictureBox1.Location = new System.Drawing.Point(215, 330);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(82, 23);
@@ -281,12 +281,12 @@ namespace BriteTra
 
         private void pictureBox1_MouseEnter(object sender, System.EventArgs e)
         {
-            this.pictureBox1.Image = (System.Drawing.Image)ReceiptRes.查询鼠标经过;
+            this.pictureBox1.Image = ReceiptRes.查询鼠标经过;
         }
 
         private void pictureBox1_MouseLeave(object sender, System.EventArgs e)
         {
-            this.pictureBox1.Image = (System.Drawing.Image)ReceiptRes.查询;
+            this.pictureBox1.Image = ReceiptRes.查询;
         }
 
         private void pictureBox2_Click(object sender, System.EventArgs e)
@@ -339,12 +339,12 @@ namespace BriteTra
 
         private void pictureBox2_MouseEnter(object sender, System.EventArgs e)
         {
-            this.pictureBox2.Image = (System.Drawing.Image)ReceiptRes.确定鼠标经过;
+            this.pictureBox2.Image = ReceiptRes.确定鼠标经过;
         }
 
         private void pictureBox2_MouseLeave(object sender, System.EventArgs e)
         {
-            this.pictureBox2.Image = (System.Drawing.Image)ReceiptRes.确定;
+            this.pictureBox2.Image = ReceiptRes.确定;
         }
 
         private void pictureBox3_Click(object sender, System.EventArgs e)
@@ -354,12 +354,12 @@ namespace BriteTra
 
         private void pictureBox3_MouseEnter(object sender, System.EventArgs e)
         {
-            this.pictureBox3.Image = (System.Drawing.Image)ReceiptRes.关闭鼠标经过;
+            this.pictureBox3.Image = ReceiptRes.关闭鼠标经过;
         }
 
         private void pictureBox3_MouseLeave(object sender, System.EventArgs e)
         {
-            this.pictureBox3.Image = (System.Drawing.Image)ReceiptRes.关闭;
+            this.pictureBox3.Image = ReceiptRes.关闭;
         }
         #endregion
         private void treeView1_DoubleClick(object sender, System.EventArgs e)

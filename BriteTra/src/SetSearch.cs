@@ -118,7 +118,7 @@ namespace BriteTra
                 this.Text = "查询收据";
             }
         }
-        #region window form mootod塐      
+        #region window form method      
   
         private void SetSearch_Load(object sender, EventArgs e)
         {
@@ -615,7 +615,7 @@ namespace BriteTra
                 for (int i = 0; i < DsItem.Tables[0].Rows.Count; i++)
                 {
                     // Every item is added ticked, so a new summary includes all payment items.
-                    CKColumn.Items.Add((object)DsItem.Tables[0].Rows[i]["Name"].ToString(), true);//显示所有项目名称,并都选中
+                    CKColumn.Items.Add(DsItem.Tables[0].Rows[i]["Name"].ToString(), true);//显示所有项目名称,并都选中
                 }
             }
         }
